@@ -25,7 +25,6 @@ namespace NORTADOR
                 using (SQLiteCommand command = new SQLiteCommand(sql, con))
                 {
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
-                    DataTable table = new DataTable();
                     
                     DataSet set = new DataSet("DataSet");
                     // Fill opens and closes the connection on its own, so no Open call is needed;
